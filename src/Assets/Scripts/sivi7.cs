@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+[System.Serializable]
+public class sivi7 : MonoBehaviour 
+{	
+	public musluk7 other;
+	public GameObject muslukObject7;
+	public bool thisControl;
+	
+	public virtual void  Awake()
+	{
+		other = (musluk7) muslukObject7.GetComponent("musluk7");
+	}
+	
+	public virtual void  Update()
+	{
+		thisControl = other.control;
+		
+		if 	(thisControl){
+			
+			if(this.rigidbody.position.y >= 115)
+			{	
+				this.rigidbody.constraints = RigidbodyConstraints.None;
+			    this.rigidbody.constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ;
+				this.transform.Rotate(Time.deltaTime * 15, 0, 0);
+				Debug.Log(Time.deltaTime * 25);
+				var position= this.rigidbody.position;
+				position.y = this.rigidbody.position.y - 0.9F;
+				this.rigidbody.position = position;
+				
+				return;
+			}
+		}
+		
+		if (this.rigidbody.position.y < 115)
+		{
+			this.rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			other.biggerControl = false;
+		}
+		else if (this.rigidbody.position.y >= 115)
+		{
+			this.rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+		}
+	}
+}

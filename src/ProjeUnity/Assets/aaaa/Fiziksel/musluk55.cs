@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class musluk55 : MonoBehaviour
+{
+	public Texture2D musluk1;
+	public Texture2D musluk2;
+	public int frame;
+	public bool control;
+	public GameObject goEmitter;
+	public bool biggerControl;
+
+	public musluk55()
+	{
+		biggerControl = true;
+	}
+
+	public void OnMouseDown()
+	{
+		control = true;
+		Debug.Log("bişiler olması lazım");
+	}
+
+	public void OnMouseUp()
+	{
+		control = false;
+		goEmitter.particleEmitter.worldVelocity = new Vector3(0f, 0f, 0f);
+	}
+
+	public void Update()
+	{
+		if (!biggerControl)
+		{
+			goEmitter.particleEmitter.worldVelocity = new Vector3(0f, 0f, 0f);
+		}
+		if (control && biggerControl)
+		{
+			goEmitter.particleEmitter.emit = true;
+			goEmitter.particleEmitter.worldVelocity = new Vector3(0f, -60f, 0f);
+			frame %= 20;
+			if (frame < 10)
+			{
+				renderer.material.mainTexture = musluk1;
+				frame++;
+			}
+			else
+			{
+				renderer.material.mainTexture = musluk2;
+				frame++;
+			}
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

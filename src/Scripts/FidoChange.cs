@@ -1,0 +1,98 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class selami_5 : MonoBehaviour
+{
+	object startTime;
+	int restSeconds;
+	int roundedRestSeconds;
+	int displaySeconds;
+	int displayMinutes;
+	public UnityEngine.Texture2D walkingRight1;
+	public UnityEngine.Texture2D walkingRight2;
+	public int frame;
+	public int countDownSeconds;
+	public bool is_working_inek5;
+	public double vel_x;
+	public double vel_y;
+	public bool in_cage;
+	public bool first;
+
+	public selami_5() : base()
+	{
+		this.first = true;
+	}
+
+	public virtual void Update()
+	{
+		if (this.is_working_inek5)
+		{
+			if (this.first)
+			{
+				this.startTime = Time.time;
+				this.rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+				this.first = false;
+			}
+			float walkX = this.rigidbody.position.x + UnityEngine.Time.deltaTime * 25;
+			Vector3 walkPosition = this.rigidbody.position;
+			walkPosition.x = walkX;
+			this.rigidbody.position = walkPosition;
+			object elapsed = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityEngine.Time.time, this.startTime);
+			this.restSeconds = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.countDownSeconds, elapsed));
+			this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt(this.restSeconds);
+			this.displaySeconds = this.roundedRestSeconds % 60;
+			this.displayMinutes = this.roundedRestSeconds / 60;
+			this.frame %= 10;
+			if (this.frame < 5)
+			{
+				((Renderer) base.renderer).material.mainTexture = this.walkingRight1;
+				this.frame = checked(this.frame + 1);
+			}
+			else
+			{
+				((Renderer) base.renderer).material.mainTexture = this.walkingRight2;
+				this.frame = checked(this.frame + 1);
+			}
+			if (!(this.rigidbody.position.x >= checked((float)-27887)))
+			{
+				if (!(this.rigidbody.position.y >= checked((float)-90)))
+				{
+					if (!this.in_cage)
+					{
+						this.in_cage = true;
+						this.vel_x = this.rigidbody.velocity.x;
+						this.vel_y = this.rigidbody.velocity.y;
+						Vector3 cagePosition = this.rigidbody.position;
+						cagePosition.z = 75;
+						this.rigidbody.position = cagePosition;
+						this.rigidbody.velocity = new Vector3(checked((float)this.vel_x), checked((float)this.vel_y), checked((float)0));
+					}
+				}
+			}
+			if (this.displaySeconds == checked(-15))
+			{
+				if (this.displayMinutes == 0)
+				{
+					UnityEngine.Debug.Log("aha 10 saniye geçti.");
+					this.rigidbody.constraints = RigidbodyConstraints.None;
+					this.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
+					Vector3 startPositionX = this.rigidbody.position;
+					startPositionX.x = -27580;
+					this.rigidbody.position = startPositionX;
+					Vector3 startPositionY = this.rigidbody.position;
+					startPositionY.y = 150;
+					this.rigidbody.position = startPositionY;
+					Vector3 startPositionZ = this.rigidbody.position;
+					startPositionZ.z = 340;
+					this.rigidbody.position = startPositionZ;
+					this.rigidbody.velocity = new Vector3(checked((float)(-10)), checked((float)25), checked((float)0));
+				}
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class cristal : MonoBehaviour
+{
+	public GameObject character;
+	public character_mid2 other;
+
+	public cristal() : base()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		this.other = (character_mid2) this.character.GetComponent("character_mid2");
+	}
+
+	public virtual void OnCollisionEnter(Collision collision)
+	{
+		this.other.number = checked(this.other.number + 100);
+		UnityEngine.Object.Destroy(base.gameObject);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

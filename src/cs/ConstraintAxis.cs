@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum ConstraintAxis {
+	X,
+	Y,
+	Z
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum ControlState {
+	WaitingForFirstTouch,
+	WaitingForSecondTouch,
+	MovingCharacter,
+	WaitingForMovement,
+	ZoomingCamera,
+	RotatingCamera,
+	WaitingForNoFingers
+}

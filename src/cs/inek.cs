@@ -1,0 +1,49 @@
+using UnityEngine;
+
+[System.Serializable]
+public class inek : MonoBehaviour {
+	public int direction = -80;
+	public Texture2D walkingRight1;
+	public Texture2D walkingRight2;
+
+	public Texture2D walkingLeft1;
+	public Texture2D walkingLeft2;
+
+	public int frame = 0;
+	public int x = 0;
+	
+	void  Update (){
+	          frame = frame % 10;
+	          x = x % 2000;
+	          if ( x < 1000){
+	 	         float a = rigidbody.position.x + Time.deltaTime * direction;
+			     Vector3 position = rigidbody.position;
+    		     position.x = a;
+    		     rigidbody.position = position;
+    		     x++;
+    		      if (frame < 5){
+				  renderer.material.mainTexture = walkingRight1;
+				  frame++;
+			  }
+			  else{
+				renderer.material.mainTexture = walkingRight2;
+				frame++;
+			 }
+	 }
+	 else{
+	 		 float a = rigidbody.position.x - Time.deltaTime * direction;
+			 Vector3 position = rigidbody.position;
+    		 position.x = a;
+    		 rigidbody.position = position;
+    		 x++;
+    		 if (frame < 5){
+				  renderer.material.mainTexture = walkingLeft1;
+				  frame++;
+			  }
+			  else{
+				renderer.material.mainTexture = walkingLeft2;
+				frame++;
+			 }
+		 }
+	}
+}
