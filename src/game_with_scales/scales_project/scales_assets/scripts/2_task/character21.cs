@@ -33,6 +33,88 @@ public class character21 : UnityEngine.MonoBehaviour
     }
 
     public virtual  void Update() {
+        if (UnityEngine.Input.GetKey("right")) {
+            this.frame = this.frame % 20;
+            if ((!this.on_air)) {
+                var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
+                pos.x = (pos.x + (UnityEngine.Time.deltaTime * this.direction));
+                this.GetComponent<UnityEngine.Rigidbody>().position = pos;
+            }
+            if (((this.frame < 5) && (!this.on_air))) {
+                this.renderer.material.mainTexture = this.walkingRight1;
+                this.frame = (this.frame + 1);
+            }
+            else {
+                if (((this.frame < 10) && (!this.on_air))) {
+                    this.renderer.material.mainTexture = this.walkingRight2;
+                    this.frame = (this.frame + 1);
+                }
+                else {
+                    if (((this.frame < 15) && (!this.on_air))) {
+                        this.renderer.material.mainTexture = this.walkingRight1;
+                        this.frame = (this.frame + 1);
+                    }
+                    else {
+                        if (((this.frame < 20) && (!this.on_air))) {
+                            this.renderer.material.mainTexture = this.walkingRight3;
+                            this.frame = (this.frame + 1);
+                        }
+                        else {
+                            this.renderer.material.mainTexture = this.walkingRight3;
+                            var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
+                            pos.x = (pos.x + ((UnityEngine.Time.deltaTime * this.direction) * 0.5f));
+                            this.GetComponent<UnityEngine.Rigidbody>().position = pos;
+                        }
+                    }
+                }
+            }
+        }
+        if (UnityEngine.Input.GetKey("left")) {
+            this.frame = this.frame % 20;
+            if ((!this.on_air)) {
+                var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
+                pos.x = (pos.x - (UnityEngine.Time.deltaTime * this.direction));
+                this.GetComponent<UnityEngine.Rigidbody>().position = pos;
+            }
+            if (((this.frame < 5) && (!this.on_air))) {
+                this.renderer.material.mainTexture = this.walkingLeft1;
+                this.frame = (this.frame + 1);
+            }
+            else {
+                if (((this.frame < 10) && (!this.on_air))) {
+                    this.renderer.material.mainTexture = this.walkingLeft2;
+                    this.frame = (this.frame + 1);
+                }
+                else {
+                    if (((this.frame < 15) && (!this.on_air))) {
+                        this.renderer.material.mainTexture = this.walkingLeft1;
+                        this.frame = (this.frame + 1);
+                    }
+                    else {
+                        if (((this.frame < 20) && (!this.on_air))) {
+                            this.renderer.material.mainTexture = this.walkingLeft3;
+                            this.frame = (this.frame + 1);
+                        }
+                        else {
+                            this.renderer.material.mainTexture = this.walkingLeft3;
+                            var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
+                            pos.x = (pos.x - ((UnityEngine.Time.deltaTime * this.direction) * 0.5f));
+                            this.GetComponent<UnityEngine.Rigidbody>().position = pos;
+                        }
+                    }
+                }
+            }
+        }
+        if ((UnityEngine.Input.GetKey("up") && (!this.on_air))) {
+            this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0, 270, 0);
+            this.on_air = true;
+        }
+        if (UnityEngine.Input.GetKeyUp("right")) {
+            this.renderer.material.mainTexture = this.walkingRight1;
+        }
+        if (UnityEngine.Input.GetKeyUp("left")) {
+            this.renderer.material.mainTexture = this.walkingLeft1;
+        }
     }
 
     public virtual  void OnCollisionEnter(UnityEngine.Collision collision) {
