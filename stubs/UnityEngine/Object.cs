@@ -144,15 +144,21 @@ namespace UnityEngine
 			Input.Reset();
 		}
 
+		// Sends the message to every live object; one destroyed on the way gets no more.
+		public static void Broadcast(string methodName)
+		{
+			foreach (GameObject gameObject in objects.ToArray()) {
+				if (objects.Contains(gameObject)) {
+					gameObject.SendMessage(methodName);
+				}
+			}
+		}
+
 		public static void Step(int frames = 1)
 		{
 			for (int i = 0; i < frames; i++) {
 				Time.time += Time.deltaTime;
-				foreach (GameObject gameObject in objects.ToArray()) {
-					if (objects.Contains(gameObject)) {
-						gameObject.SendMessage("Update");
-					}
-				}
+				Broadcast("Update");
 				Input.EndFrame();
 			}
 		}
