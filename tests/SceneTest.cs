@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -29,6 +30,21 @@ public abstract class SceneTest
 		gameObject.AddComponent<Rigidbody>();
 		gameObject.AddComponent<Renderer>();
 		return gameObject;
+	}
+
+	protected static GameObject MainCamera()
+	{
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		return camera;
+	}
+
+	// Adds the script of that class name, as a scene names it.
+	protected static Component Script(GameObject gameObject, string className)
+	{
+		MethodInfo addComponent = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(okey).Assembly.GetType(className));
+		return (Component) addComponent.Invoke(gameObject, null);
 	}
 
 	protected static Texture2D Art(string name)
