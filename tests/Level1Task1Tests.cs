@@ -44,12 +44,8 @@ public class Level1Task1Tests : SceneTest
 		container1.muslukObject1 = taps[0];
 		sivi55 container55 = Body("sivi55", y: 200).AddComponent<sivi55>();
 		container55.muslukObject55 = taps[1];
-		musluk1 tap1 = taps[0].GetComponent<musluk1>();
-		tap1.d = Art("d");
-		tap1.musluk2 = Art("musluk2");
-		musluk55 tap55 = taps[1].GetComponent<musluk55>();
-		tap55.musluk1 = Art("musluk1");
-		tap55.musluk2 = Art("musluk2");
+		musluk1 tap1 = Dressed(taps[0].GetComponent<musluk1>());
+		musluk55 tap55 = Dressed(taps[1].GetComponent<musluk55>());
 		Scene.Broadcast("Awake");
 		Component[] containers = { container1, container55 };
 		Texture[] first = { tap1.d, tap55.musluk1 };
@@ -154,12 +150,8 @@ public class Level1Task1Tests : SceneTest
 		Body("kapiarka", tag: "kapiarka");
 		Body("sivi", tag: "l1t1objects");
 		Body("sivi", tag: "l1t1objects");
-		okey check = Body("okey").AddComponent<okey>();
+		okey check = Dressed(Body("okey").AddComponent<okey>());
 		check.is_working_l1t1 = true;
-		check.open1 = Art("open1");
-		check.open2 = Art("open2");
-		check.open3 = Art("open3");
-		check.open4 = Art("open4");
 		check.anahtar = Body("anahtar").rigidbody;
 		columns["liquidx"].transform.position = new Vector3(0, y1, 0);
 		columns["liquidx2"].transform.position = new Vector3(0, y2, 0);

@@ -6,14 +6,8 @@ public class Level1Task2Tests : SceneTest
 {
 	static character21 Character21(int countDownSeconds)
 	{
-		character21 character = Body("character21", 0, -137).AddComponent<character21>();
+		character21 character = Dressed(Body("character21", 0, -137).AddComponent<character21>());
 		character.countDownSeconds = countDownSeconds;
-		character.walkingRight1 = Art("walkingRight1");
-		character.walkingRight2 = Art("walkingRight2");
-		character.walkingRight3 = Art("walkingRight3");
-		character.walkingLeft1 = Art("walkingLeft1");
-		character.walkingLeft2 = Art("walkingLeft2");
-		character.walkingLeft3 = Art("walkingLeft3");
 		character.gameObject.SendMessage("Awake");
 		return character;
 	}
@@ -72,17 +66,11 @@ public class Level1Task2Tests : SceneTest
 	static level1_task2_character Walker(float x)
 	{
 		MainCamera();
-		level1_task2_character walker = Body("character", x, -137).AddComponent<level1_task2_character>();
+		level1_task2_character walker = Dressed(Body("character", x, -137).AddComponent<level1_task2_character>());
 		walker.is_working_l1t2 = true;
 		walker.l_border = Body("l_border", 0);
 		walker.r_border = Body("r_border", -1000);
 		walker.text = Body("text");
-		walker.walkingRight1 = Art("walkingRight1");
-		walker.walkingRight2 = Art("walkingRight2");
-		walker.walkingRight3 = Art("walkingRight3");
-		walker.walkingLeft1 = Art("walkingLeft1");
-		walker.walkingLeft2 = Art("walkingLeft2");
-		walker.walkingLeft3 = Art("walkingLeft3");
 		return walker;
 	}
 
@@ -224,9 +212,7 @@ public class Level1Task2Tests : SceneTest
 	[Fact]
 	public void WaterAlternatesItsTexturesAndThePlatformSlidesBackAndForth()
 	{
-		water pond = Body("water").AddComponent<water>();
-		pond.water_tex_1 = Art("water_tex_1");
-		pond.water_tex_2 = Art("water_tex_2");
+		water pond = Dressed(Body("water").AddComponent<water>());
 		yatay platform = Body("yatay").AddComponent<yatay>();
 
 		Scene.Step(50);

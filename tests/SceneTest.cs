@@ -54,6 +54,17 @@ public abstract class SceneTest
 		return texture;
 	}
 
+	// Gives the script blank art in each of its texture fields, named after the field.
+	protected static T Dressed<T>(T script) where T : Component
+	{
+		foreach (FieldInfo field in script.GetType().GetFields()) {
+			if (field.FieldType == typeof(Texture2D)) {
+				field.SetValue(script, Art(field.Name));
+			}
+		}
+		return script;
+	}
+
 	protected static Texture Shown(Component component)
 	{
 		return component.renderer.material.mainTexture;
