@@ -14,15 +14,15 @@ namespace UnityEngine
 			Scene.objects.Remove(obj as GameObject);
 		}
 
-		// Copies the original's whole game object with every component and its field values, and returns the copy's
-		// counterpart of the original.
+		// Copies the original component's whole game object with every component and its field values, and returns
+		// the copy's counterpart of the original.
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original as GameObject ?? ((Component) original).gameObject;
+			GameObject source = ((Component) original).gameObject;
 			GameObject copy = new GameObject(source.name);
 			copy.tag = source.tag;
 			copy.components.Clear();
-			Object counterpart = copy;
+			Object counterpart = null;
 			foreach (Component component in source.components) {
 				Component clone = (Component) component.MemberwiseClone();
 				clone.gameObject = copy;
