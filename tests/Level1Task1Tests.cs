@@ -186,6 +186,7 @@ public class Level1Task1Tests : SceneTest
 		Assert.True(check.anahtar.useGravity);
 		Scene.Step(10);
 		Assert.Same(check.open4, board());
+		Assert.Equal(-500, check.transform.position.z);
 	}
 
 	[Fact]

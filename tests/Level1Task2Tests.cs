@@ -18,7 +18,7 @@ public class Level1Task2Tests : SceneTest
 		character21 character = Character21(120);
 		Scene.Step(50);
 		character.gameObject.SendMessage("OnGUI");
-		Assert.Contains("-01:-59", Log);
+		Assert.Equal("01:59", Log.Trim());
 
 		Hold("right", 6);
 		Assert.Equal(-256 * 0.02f * 6, character.transform.position.x, 3);

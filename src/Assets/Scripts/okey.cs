@@ -81,6 +81,7 @@ public class okey : MonoBehaviour
             this.otherGameControl2 = this.otherObject2.gameControl;
             if (this.otherGameControl1 && this.otherGameControl2 && this.flag) {
                 this.finished = true;
+                this.flag = false;
                 GameObject[] gameObjects = GameObject.FindGameObjectsWithTag("l1t1objects");
                 for (int i = 0; i < gameObjects.Length; i++) {
                     UnityEngine.Object.Destroy(gameObjects[i]);

@@ -133,6 +133,6 @@ public class character21 : UnityEngine.MonoBehaviour
         this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt((float)this.restSeconds);
         this.displaySeconds = ((int)((((int)this.roundedRestSeconds) % (60))));
         this.displayMinutes = this.roundedRestSeconds / 60;
-        UnityEngine.GUI.Label(new UnityEngine.Rect(200, 25, 150, 50),  System.String.Format("{0:00}:{1:00}", (-1 * this.displayMinutes), (-1 * this.displaySeconds)), this.timer);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(200, 25, 150, 50),  System.String.Format("{0:00}:{1:00}", this.displayMinutes, this.displaySeconds), this.timer);
     }
 }
