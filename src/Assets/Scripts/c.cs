@@ -9,24 +9,20 @@ public class c : MonoBehaviour
 	public bool big_gravity;
 	public UnityEngine.GameObject door_close;
 
-	public c() : base()
-	{
-	}
-
 	public virtual void Update()
 	{
-		if (!(this.rigidbody.position.z <= checked(0)))
+		if (!(this.rigidbody.position.z <= 0))
 		{
 			if (!this.stop)
 			{
 				if (!(this.rigidbody.position.x >= this.door_close.transform.position.x))
 				{
 					this.big_gravity = true;
-					base.transform.Rotate(checked((float)0), checked((float)0), UnityEngine.Time.deltaTime * checked((float)45));
+					this.transform.Rotate(0, 0, UnityEngine.Time.deltaTime * 45);
 				}
 				else
 				{
-					base.transform.Rotate(checked((float)0), checked((float)0), UnityEngine.Time.deltaTime * checked((float)20));
+					this.transform.Rotate(0, 0, UnityEngine.Time.deltaTime * 20);
 				}
 			}
 		}
@@ -34,7 +30,7 @@ public class c : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		UnityEngine.Object.Destroy(base.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()

@@ -37,9 +37,9 @@ public class character_level2_task2 : MonoBehaviour
 	public bool over_mid3;
 	public UnityEngine.GameObject mid3_limit;
 
-	public character_level2_task2() : base()
+	public character_level2_task2()
 	{
-		this.direction = checked(-300);
+		this.direction = -300;
 		this.right_direction = true;
 	}
 
@@ -74,27 +74,27 @@ public class character_level2_task2 : MonoBehaviour
 							}
 							if (this.frame < 5 && !this.on_air)
 							{
-								((Renderer) base.renderer).material.mainTexture = this.walkingRight1;
-								this.frame = checked(this.frame + 1);
+								this.renderer.material.mainTexture = this.walkingRight1;
+								this.frame++;
 							}
 							else if (this.frame < 10 && !this.on_air)
 							{
-								((Renderer) base.renderer).material.mainTexture = this.walkingRight2;
-								this.frame = checked(this.frame + 1);
+								this.renderer.material.mainTexture = this.walkingRight2;
+								this.frame++;
 							}
 							else if (this.frame < 15 && !this.on_air)
 							{
-								((Renderer) base.renderer).material.mainTexture = this.walkingRight1;
-								this.frame = checked(this.frame + 1);
+								this.renderer.material.mainTexture = this.walkingRight1;
+								this.frame++;
 							}
 							else if (this.frame < 20 && !this.on_air)
 							{
-								((Renderer) base.renderer).material.mainTexture = this.walkingRight3;
-								this.frame = checked(this.frame + 1);
+								this.renderer.material.mainTexture = this.walkingRight3;
+								this.frame++;
 							}
 							else
 							{
-								((Renderer) base.renderer).material.mainTexture = this.walkingRight3;
+								this.renderer.material.mainTexture = this.walkingRight3;
 								float airX = this.rigidbody.position.x + UnityEngine.Time.deltaTime * this.direction * 0.5f;
 								Vector3 airPosition = this.rigidbody.position;
 								airPosition.x = airX;
@@ -122,27 +122,27 @@ public class character_level2_task2 : MonoBehaviour
 								}
 								if (this.frame < 5 && !this.on_air)
 								{
-									((Renderer) base.renderer).material.mainTexture = this.walkingLeft1;
-									this.frame = checked(this.frame + 1);
+									this.renderer.material.mainTexture = this.walkingLeft1;
+									this.frame++;
 								}
 								else if (this.frame < 10 && !this.on_air)
 								{
-									((Renderer) base.renderer).material.mainTexture = this.walkingLeft2;
-									this.frame = checked(this.frame + 1);
+									this.renderer.material.mainTexture = this.walkingLeft2;
+									this.frame++;
 								}
 								else if (this.frame < 15 && !this.on_air)
 								{
-									((Renderer) base.renderer).material.mainTexture = this.walkingLeft1;
-									this.frame = checked(this.frame + 1);
+									this.renderer.material.mainTexture = this.walkingLeft1;
+									this.frame++;
 								}
 								else if (this.frame < 20 && !this.on_air)
 								{
-									((Renderer) base.renderer).material.mainTexture = this.walkingLeft3;
-									this.frame = checked(this.frame + 1);
+									this.renderer.material.mainTexture = this.walkingLeft3;
+									this.frame++;
 								}
 								else
 								{
-									((Renderer) base.renderer).material.mainTexture = this.walkingLeft3;
+									this.renderer.material.mainTexture = this.walkingLeft3;
 									float airX = this.rigidbody.position.x - UnityEngine.Time.deltaTime * this.direction * 0.5f;
 									Vector3 airPosition = this.rigidbody.position;
 									airPosition.x = airX;
@@ -158,24 +158,24 @@ public class character_level2_task2 : MonoBehaviour
 					{
 						if (!this.big_gravity)
 						{
-							this.rigidbody.velocity = new Vector3(checked((float)0), checked((float)270), checked((float)0));
+							this.rigidbody.velocity = new Vector3(0, 270, 0);
 							this.on_air = true;
 						}
 					}
 				}
 				if (UnityEngine.Input.GetKeyUp("right"))
 				{
-					((Renderer) base.renderer).material.mainTexture = this.walkingRight1;
+					this.renderer.material.mainTexture = this.walkingRight1;
 				}
 				if (UnityEngine.Input.GetKeyUp("left"))
 				{
-					((Renderer) base.renderer).material.mainTexture = this.walkingLeft1;
+					this.renderer.material.mainTexture = this.walkingLeft1;
 				}
 				if (UnityEngine.Input.GetKeyDown("space"))
 				{
 					if (this.arrow_count == 0)
 					{
-						this.arrow_count = checked(1);
+						this.arrow_count = 1;
 					}
 				}
 				if (this.arrow_count != 0)
@@ -184,32 +184,30 @@ public class character_level2_task2 : MonoBehaviour
 					{
 						if (this.arrow_count < 5)
 						{
-							((Renderer) base.renderer).material.mainTexture = this.arrowshootRight3;
+							this.renderer.material.mainTexture = this.arrowshootRight3;
 						}
 						else if (this.arrow_count < 10)
 						{
-							((Renderer) base.renderer).material.mainTexture = this.arrowshootRight2;
+							this.renderer.material.mainTexture = this.arrowshootRight2;
 						}
 						else if (this.arrow_count < 15)
 						{
-							((Renderer) base.renderer).material.mainTexture = this.arrowshootRight1;
+							this.renderer.material.mainTexture = this.arrowshootRight1;
 						}
 						else if (this.arrow_count < 20)
 						{
-							((Renderer) base.renderer).material.mainTexture = this.arrowshootRight2;
+							this.renderer.material.mainTexture = this.arrowshootRight2;
 							if (this.arrow_count == 16)
 							{
-								UnityEngine.Rigidbody arrow_right = null;
-								UnityEngine.Object arrowObject = UnityEngine.Object.Instantiate(this.temp_arrow_Right, base.transform.position + new Vector3(checked((float)-50), checked((float)60), checked((float)20)), this.temp_arrow_Right.transform.rotation);
-								arrow_right = (UnityEngine.Rigidbody) arrowObject;
+								UnityEngine.Rigidbody arrow_right = (UnityEngine.Rigidbody) UnityEngine.Object.Instantiate(this.temp_arrow_Right, this.transform.position + new Vector3(-50, 60, 20), this.temp_arrow_Right.transform.rotation);
 								arrow_right.useGravity = true;
 								if (this.big_gravity)
 								{
-									arrow_right.velocity = new Vector3(checked((float)-150), checked((float)300), checked((float)0));
+									arrow_right.velocity = new Vector3(-150, 300, 0);
 								}
 								else
 								{
-									arrow_right.velocity = new Vector3(checked((float)-250), checked((float)400), checked((float)0));
+									arrow_right.velocity = new Vector3(-250, 400, 0);
 								}
 							}
 							if (this.lamp_shot1)
@@ -218,7 +216,7 @@ public class character_level2_task2 : MonoBehaviour
 								{
 									if (!(this.rigidbody.position.x >= this.left_oil_bound.transform.position.x))
 									{
-										this.rigidbody.velocity = new Vector3(checked((float)200), checked((float)0), checked((float)0));
+										this.rigidbody.velocity = new Vector3(200, 0, 0);
 									}
 								}
 							}
@@ -226,41 +224,39 @@ public class character_level2_task2 : MonoBehaviour
 							{
 								if (!(this.rigidbody.position.x >= this.left_oil_bound.transform.position.x))
 								{
-									this.rigidbody.velocity = new Vector3(checked((float)200), checked((float)0), checked((float)0));
+									this.rigidbody.velocity = new Vector3(200, 0, 0);
 								}
 							}
 						}
 						else if (this.arrow_count < 25)
 						{
-							((Renderer) base.renderer).material.mainTexture = this.arrowshootRight3;
+							this.renderer.material.mainTexture = this.arrowshootRight3;
 						}
 						else if (this.arrow_count < 30)
 						{
-							((Renderer) base.renderer).material.mainTexture = this.walkingRight1;
+							this.renderer.material.mainTexture = this.walkingRight1;
 						}
 					}
 					else if (this.arrow_count < 5)
 					{
-						((Renderer) base.renderer).material.mainTexture = this.arrowshootLeft3;
+						this.renderer.material.mainTexture = this.arrowshootLeft3;
 					}
 					else if (this.arrow_count < 10)
 					{
-						((Renderer) base.renderer).material.mainTexture = this.arrowshootLeft2;
+						this.renderer.material.mainTexture = this.arrowshootLeft2;
 					}
 					else if (this.arrow_count < 15)
 					{
-						((Renderer) base.renderer).material.mainTexture = this.arrowshootLeft1;
+						this.renderer.material.mainTexture = this.arrowshootLeft1;
 					}
 					else if (this.arrow_count < 20)
 					{
-						((Renderer) base.renderer).material.mainTexture = this.arrowshootLeft2;
+						this.renderer.material.mainTexture = this.arrowshootLeft2;
 						if (this.arrow_count == 16)
 						{
-							UnityEngine.Rigidbody arrow_left = null;
-							UnityEngine.Object arrowObject = UnityEngine.Object.Instantiate(this.temp_arrow_Left, base.transform.position + new Vector3(checked((float)50), checked((float)60), checked((float)20)), this.temp_arrow_Left.transform.rotation);
-							arrow_left = (UnityEngine.Rigidbody) arrowObject;
+							UnityEngine.Rigidbody arrow_left = (UnityEngine.Rigidbody) UnityEngine.Object.Instantiate(this.temp_arrow_Left, this.transform.position + new Vector3(50, 60, 20), this.temp_arrow_Left.transform.rotation);
 							arrow_left.useGravity = true;
-							arrow_left.velocity = new Vector3(checked((float)150), checked((float)300), checked((float)0));
+							arrow_left.velocity = new Vector3(150, 300, 0);
 						}
 						if (this.lamp_shot1)
 						{
@@ -268,7 +264,7 @@ public class character_level2_task2 : MonoBehaviour
 							{
 								if (!(this.rigidbody.position.x <= this.right_oil_bound.transform.position.x))
 								{
-									this.rigidbody.velocity = new Vector3(checked((float)-200), checked((float)0), checked((float)0));
+									this.rigidbody.velocity = new Vector3(-200, 0, 0);
 								}
 							}
 						}
@@ -276,25 +272,25 @@ public class character_level2_task2 : MonoBehaviour
 						{
 							if (!(this.rigidbody.position.x <= this.right_oil_bound2.transform.position.x))
 							{
-								this.rigidbody.velocity = new Vector3(checked((float)-200), checked((float)0), checked((float)0));
+								this.rigidbody.velocity = new Vector3(-200, 0, 0);
 							}
 						}
 					}
 					else if (this.arrow_count < 25)
 					{
-						((Renderer) base.renderer).material.mainTexture = this.arrowshootLeft3;
+						this.renderer.material.mainTexture = this.arrowshootLeft3;
 					}
 					else if (this.arrow_count < 30)
 					{
-						((Renderer) base.renderer).material.mainTexture = this.walkingLeft1;
+						this.renderer.material.mainTexture = this.walkingLeft1;
 					}
 					if (this.arrow_count == 30)
 					{
-						this.arrow_count = checked(0);
+						this.arrow_count = 0;
 					}
 					else
 					{
-						this.arrow_count = checked(this.arrow_count + 1);
+						this.arrow_count++;
 					}
 				}
 			}

@@ -7,10 +7,6 @@ public class cristal : MonoBehaviour
 	public GameObject character;
 	public character_mid2 other;
 
-	public cristal() : base()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		this.other = (character_mid2) this.character.GetComponent("character_mid2");
@@ -18,8 +14,8 @@ public class cristal : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		this.other.number = checked(this.other.number + 100);
-		UnityEngine.Object.Destroy(base.gameObject);
+		this.other.number = this.other.number + 100;
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()

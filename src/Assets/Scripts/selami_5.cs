@@ -19,7 +19,7 @@ public class selami_5 : MonoBehaviour
 	public bool in_cage;
 	public bool first;
 
-	public selami_5() : base()
+	public selami_5()
 	{
 		this.first = true;
 	}
@@ -46,17 +46,17 @@ public class selami_5 : MonoBehaviour
 			this.frame %= 10;
 			if (this.frame < 5)
 			{
-				((Renderer) base.renderer).material.mainTexture = this.walkingRight1;
-				this.frame = checked(this.frame + 1);
+				this.renderer.material.mainTexture = this.walkingRight1;
+				this.frame++;
 			}
 			else
 			{
-				((Renderer) base.renderer).material.mainTexture = this.walkingRight2;
-				this.frame = checked(this.frame + 1);
+				this.renderer.material.mainTexture = this.walkingRight2;
+				this.frame++;
 			}
-			if (!(this.rigidbody.position.x >= checked((float)-27887)))
+			if (!(this.rigidbody.position.x >= -27887))
 			{
-				if (!(this.rigidbody.position.y >= checked((float)-90)))
+				if (!(this.rigidbody.position.y >= -90))
 				{
 					if (!this.in_cage)
 					{
@@ -66,11 +66,11 @@ public class selami_5 : MonoBehaviour
 						Vector3 cagePosition = this.rigidbody.position;
 						cagePosition.z = 75;
 						this.rigidbody.position = cagePosition;
-						this.rigidbody.velocity = new Vector3(checked((float)this.vel_x), checked((float)this.vel_y), checked((float)0));
+						this.rigidbody.velocity = new Vector3((float)this.vel_x, (float)this.vel_y, 0);
 					}
 				}
 			}
-			if (this.displaySeconds == checked(-15))
+			if (this.displaySeconds == -15)
 			{
 				if (this.displayMinutes == 0)
 				{
@@ -86,7 +86,7 @@ public class selami_5 : MonoBehaviour
 					Vector3 startPositionZ = this.rigidbody.position;
 					startPositionZ.z = 340;
 					this.rigidbody.position = startPositionZ;
-					this.rigidbody.velocity = new Vector3(checked((float)(-10)), checked((float)25), checked((float)0));
+					this.rigidbody.velocity = new Vector3(-10, 25, 0);
 				}
 			}
 		}

@@ -27,7 +27,7 @@ public class top : MonoBehaviour
 	public selami_6 bc6s;
 	public int how_many;
 
-	public top() : base()
+	public top()
 	{
 		this.first_1 = true;
 		this.first_2 = true;
@@ -58,7 +58,7 @@ public class top : MonoBehaviour
 					if (this.first_1)
 					{
 						this.first_1 = false;
-						this.how_many = checked(this.how_many + 1);
+						this.how_many++;
 					}
 				}
 				if (this.bc2s.in_cage == true)
@@ -66,7 +66,7 @@ public class top : MonoBehaviour
 					if (this.first_2)
 					{
 						this.first_2 = false;
-						this.how_many = checked(this.how_many + 1);
+						this.how_many++;
 					}
 				}
 				if (this.bc3s.in_cage == true)
@@ -74,7 +74,7 @@ public class top : MonoBehaviour
 					if (this.first_3)
 					{
 						this.first_3 = false;
-						this.how_many = checked(this.how_many + 1);
+						this.how_many++;
 					}
 				}
 				if (this.bc4s.in_cage == true)
@@ -82,7 +82,7 @@ public class top : MonoBehaviour
 					if (this.first_4)
 					{
 						this.first_4 = false;
-						this.how_many = checked(this.how_many + 1);
+						this.how_many++;
 					}
 				}
 				if (this.bc5s.in_cage == true)
@@ -90,7 +90,7 @@ public class top : MonoBehaviour
 					if (this.first_5)
 					{
 						this.first_5 = false;
-						this.how_many = checked(this.how_many + 1);
+						this.how_many++;
 					}
 				}
 				if (this.bc6s.in_cage == true)
@@ -98,7 +98,7 @@ public class top : MonoBehaviour
 					if (this.first_6)
 					{
 						this.first_6 = false;
-						this.how_many = checked(this.how_many + 1);
+						this.how_many++;
 					}
 				}
 				if (this.how_many == 6)
@@ -107,27 +107,27 @@ public class top : MonoBehaviour
 				}
 				if (UnityEngine.Input.GetKey("up"))
 				{
-					this.rigidbody.velocity = new Vector3(checked((float)0), checked((float)500), checked((float)0));
+					this.rigidbody.velocity = new Vector3(0, 500, 0);
 				}
 				if (UnityEngine.Input.GetKey("down"))
 				{
-					this.rigidbody.velocity = new Vector3(checked((float)0), checked((float)-500), checked((float)0));
+					this.rigidbody.velocity = new Vector3(0, -500, 0);
 				}
 				if (UnityEngine.Input.GetKey("right"))
 				{
-					this.rigidbody.velocity = new Vector3(checked((float)-500), checked((float)0), checked((float)0));
+					this.rigidbody.velocity = new Vector3(-500, 0, 0);
 				}
 				if (UnityEngine.Input.GetKey("left"))
 				{
-					this.rigidbody.velocity = new Vector3(checked((float)500), checked((float)0), checked((float)0));
+					this.rigidbody.velocity = new Vector3(500, 0, 0);
 				}
-				if (!(this.rigidbody.position.x >= checked((float)-27870)))
+				if (!(this.rigidbody.position.x >= -27870))
 				{
-					if (!(this.rigidbody.position.y <= checked((float)-300)))
+					if (!(this.rigidbody.position.y <= -300))
 					{
-						if (!(this.rigidbody.position.y >= checked((float)-130)))
+						if (!(this.rigidbody.position.y >= -130))
 						{
-							this.life = checked(this.life + 1);
+							this.life++;
 							if (this.life == 1)
 							{
 								UnityEngine.GameObject ball1 = GameObject.FindGameObjectWithTag("ball1");
@@ -165,7 +165,7 @@ public class top : MonoBehaviour
 							Vector3 restartPositionY = this.rigidbody.position;
 							restartPositionY.y = 4;
 							this.rigidbody.position = restartPositionY;
-							this.rigidbody.velocity = new Vector3(checked((float)0), checked((float)0), checked((float)0));
+							this.rigidbody.velocity = new Vector3(0, 0, 0);
 						}
 					}
 				}
