@@ -124,14 +124,14 @@ public class character21 : UnityEngine.MonoBehaviour
     public virtual  void OnGUI() {
         this.timer.fontSize = 35;
         this.restSeconds = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.countDownSeconds, RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityEngine.Time.time, this.startTime)));
-        if ((((int)this.restSeconds) == (60))) {
+        if (this.restSeconds == 60) {
             UnityEngine.MonoBehaviour.print("One Minute Left");
         }
-        if ((((int)this.restSeconds) == (0))) {
+        if (this.restSeconds == 0) {
             UnityEngine.MonoBehaviour.print("Time is Over");
         }
-        this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt((float)this.restSeconds);
-        this.displaySeconds = ((int)((((int)this.roundedRestSeconds) % (60))));
+        this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt(this.restSeconds);
+        this.displaySeconds = this.roundedRestSeconds % 60;
         this.displayMinutes = this.roundedRestSeconds / 60;
         UnityEngine.GUI.Label(new UnityEngine.Rect(200, 25, 150, 50),  System.String.Format("{0:00}:{1:00}", this.displayMinutes, this.displaySeconds), this.timer);
     }

@@ -14,7 +14,7 @@ public class ipucu3 : UnityEngine.MonoBehaviour
     }
 
     public virtual  void OnMouseDown() {
-        if (((int)this.behind) == (0)) {
+        if (this.behind == 0) {
             this.behind = 1;
             var tipPos = UnityEngine.GameObject.FindGameObjectWithTag("ipucu3").transform.position;
             tipPos.z = 500;

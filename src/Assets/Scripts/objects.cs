@@ -23,81 +23,81 @@ public class objects : UnityEngine.MonoBehaviour
 
     public virtual  void Update() {
         if (this.on_water) {
-            if ((((int)this.object_type) == 0)) {
+            if (this.object_type == 0) {
                 {
-                    if (((int)this.count) == (140)) {
+                    if (this.count == 140) {
                         this.count = 0;
                     }
-                    if ((((int)this.count) < 70)) {
+                    if (this.count < 70) {
                         var pos = this.transform.position;
                         pos.y = (pos.y - this.deltaY);
                         this.transform.position = pos;
-                        this.count = (((int)this.count) + 1);
+                        this.count++;
                     }
                     else {
-                        if ((((int)this.count) >= 70 && ((int)this.count) < 140)) {
+                        if (this.count >= 70 && this.count < 140) {
                             var pos = this.transform.position;
                             pos.y = (pos.y + this.deltaY);
                             this.transform.position = pos;
-                            this.count = (((int)this.count) + 1);
+                            this.count++;
                         }
                     }
                 }
             }
             else {
-                if ((((int)this.object_type) == 1)) {
+                if (this.object_type == 1) {
                     {
-                        if (((int)this.count) < 800) {
+                        if (this.count < 800) {
                             var pos = this.transform.position;
                             pos.y = (pos.y - (3 * this.deltaY));
                             this.transform.position = pos;
-                            this.count = (((int)this.count) + 1);
+                            this.count++;
                         }
                     }
                 }
                 else {
-                    if ((((int)this.object_type) == 2)) {
+                    if (this.object_type == 2) {
                         {
-                            if (((int)this.count) == (140)) {
+                            if (this.count == 140) {
                                 this.count = 0;
                             }
-                            if ((((int)this.count) < 70)) {
+                            if (this.count < 70) {
                                 var pos = this.transform.position;
                                 pos.y = (pos.y - this.deltaY);
                                 this.transform.position = pos;
-                                this.count = (((int)this.count) + 1);
+                                this.count++;
                             }
                             else {
-                                if ((((int)this.count) >= 70 && ((int)this.count) < 140)) {
+                                if (this.count >= 70 && this.count < 140) {
                                     var pos = this.transform.position;
                                     pos.y = (pos.y + this.deltaY);
                                     this.transform.position = pos;
-                                    this.count = (((int)this.count) + 1);
+                                    this.count++;
                                 }
                             }
                         }
                     }
                     else {
-                        if ((((int)this.object_type) == 3 && !this.flag2)) {
-                            if ((((int)this.count) < 150)) {
+                        if (this.object_type == 3 && !this.flag2) {
+                            if (this.count < 150) {
                                 var pos = this.transform.position;
                                 pos.y = (pos.y - (5 * this.deltaY));
                                 this.transform.position = pos;
-                                this.count = (((int)this.count) + 1);
+                                this.count++;
                             }
                             else {
                                 this.flag2 = true;
                             }
                         }
                         else {
-                            if ((this.flag2 && this.transform.position.y < this.first_position_y)) {
+                            if (this.flag2 && this.transform.position.y < this.first_position_y) {
                                 var pos = this.transform.position;
                                 pos.y = (pos.y + (5 * this.deltaY));
                                 this.transform.position = pos;
-                                this.count = (((int)this.count) + 1);
+                                this.count++;
                             }
                             else {
-                                if ((this.flag2 && this.transform.position.y >= this.first_position_y)) {
+                                if (this.flag2 && this.transform.position.y >= this.first_position_y) {
                                     this.object_type = 2;
                                     this.on_water = true;
                                     this.count = 0;
@@ -112,15 +112,15 @@ public class objects : UnityEngine.MonoBehaviour
     }
 
     public virtual  void OnMouseUp() {
-        if ((!this.on_water)) {
-            if ((this.cube.transform.position.x > -11050)) {
+        if (!this.on_water) {
+            if (this.cube.transform.position.x > -11050) {
                 var pos = this.transform.position;
                 pos.x = this.cube.transform.position.x;
                 pos.y = (this.cube.transform.position.y + this.deltaOfObject);
                 pos.z = 250;
                 this.transform.position = pos;
                 this.first_position_y = this.transform.position.y;
-                if ((((int)this.object_type) != 1)) {
+                if (this.object_type != 1) {
                     var cubePos = this.cube.transform.position;
                     cubePos.x = (cubePos.x - 250);
                     this.cube.transform.position = cubePos;
@@ -132,9 +132,9 @@ public class objects : UnityEngine.MonoBehaviour
 
     public virtual  void OnCollisionStay(UnityEngine.Collision collision) {
         UnityEngine.Debug.Log("amanıın!");
-        if ((this.on_water && ((int)this.object_type) == (2))) {
-            this.on_object_count = (((int)this.on_object_count) + 1);
-            if ((((int)this.on_object_count) >= 5)) {
+        if (this.on_water && this.object_type == 2) {
+            this.on_object_count++;
+            if (this.on_object_count >= 5) {
                 this.object_type = 3;
             }
         }

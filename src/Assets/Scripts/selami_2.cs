@@ -33,30 +33,30 @@ public class selami_2 : UnityEngine.MonoBehaviour
             movePos.x = (movePos.x + (UnityEngine.Time.deltaTime * -25));
             this.GetComponent<UnityEngine.Rigidbody>().position = movePos;
             this.restSeconds = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.countDownSeconds, RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityEngine.Time.time, this.startTime)));
-            this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt((float)this.restSeconds);
-            this.displaySeconds = ((int)((((int)this.roundedRestSeconds) % (60))));
+            this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt(this.restSeconds);
+            this.displaySeconds = this.roundedRestSeconds % 60;
             this.displayMinutes = this.roundedRestSeconds / 60;
             this.frame = this.frame % 10;
-            if ((((int)this.frame) < 5)) {
+            if (this.frame < 5) {
                 this.renderer.material.mainTexture = this.walkingRight1;
-                this.frame = (((int)this.frame) + 1);
+                this.frame++;
             }
             else {
                 this.renderer.material.mainTexture = this.walkingRight2;
-                this.frame = (((int)this.frame) + 1);
+                this.frame++;
             }
-            if ((this.GetComponent<UnityEngine.Rigidbody>().position.x < -27887)) {
-                if ((this.GetComponent<UnityEngine.Rigidbody>().position.y < -90 && !this.in_cage)) {
+            if (this.GetComponent<UnityEngine.Rigidbody>().position.x < -27887) {
+                if (this.GetComponent<UnityEngine.Rigidbody>().position.y < -90 && !this.in_cage) {
                     this.in_cage = true;
                     this.vel_x = this.GetComponent<UnityEngine.Rigidbody>().velocity.x;
                     this.vel_y = this.GetComponent<UnityEngine.Rigidbody>().velocity.y;
                     var cagePos = this.GetComponent<UnityEngine.Rigidbody>().position;
                     cagePos.z = 75;
                     this.GetComponent<UnityEngine.Rigidbody>().position = cagePos;
-                    this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(((float)this.vel_x), ((float)this.vel_y), 0);
+                    this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3((float)this.vel_x, (float)this.vel_y, 0);
                 }
             }
-            if (((int)this.displaySeconds) == (-10) && ((int)this.displayMinutes) == (0)) {
+            if (this.displaySeconds == -10 && this.displayMinutes == 0) {
                 UnityEngine.Debug.Log("aha 10 saniye geçti.");
                 this.rigidbody.constraints = UnityEngine.RigidbodyConstraints.None;
                 var resetPos = this.GetComponent<UnityEngine.Rigidbody>().position;

@@ -7,13 +7,13 @@ public class water : UnityEngine.MonoBehaviour
     public  int count;
 
     public virtual  void Update() {
-        if (((int)this.count) == (50)) {
+        if (this.count == 50) {
             this.renderer.material.mainTexture = this.water_tex_1;
         }
-        if (((int)this.count) == (100)) {
+        if (this.count == 100) {
             this.renderer.material.mainTexture = this.water_tex_2;
             this.count = 0;
         }
-        this.count = (((int)this.count) + 1);
+        this.count++;
     }
 }

@@ -13,21 +13,21 @@ public class yatay : UnityEngine.MonoBehaviour
     }
 
     public virtual  void Update() {
-        if (((int)this.count) == (((int)((this.range * 2))))) {
+        if (this.count == (this.range * 2)) {
             this.count = 0;
         }
-        if ((((int)this.count) < ((int)this.range))) {
+        if (this.count < this.range) {
             var pos = this.transform.position;
             pos.x = (pos.x - this.deltaX);
             this.transform.position = pos;
-            this.count = (((int)this.count) + 1);
+            this.count++;
         }
         else {
-            if ((((int)this.count) >= ((int)this.range) && ((int)this.count) < ((int)((this.range * 2))))) {
+            if (this.count >= this.range && this.count < this.range * 2) {
                 var pos = this.transform.position;
                 pos.x = (pos.x + this.deltaX);
                 this.transform.position = pos;
-                this.count = (((int)this.count) + 1);
+                this.count++;
             }
         }
     }
