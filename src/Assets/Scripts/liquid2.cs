@@ -35,9 +35,8 @@ public class liquid2 : MonoBehaviour
 		biggerControl3 = other3.biggerControl;
 		if (thisControl1 && biggerControl1 || thisControl3 && biggerControl3)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

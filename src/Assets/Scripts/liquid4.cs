@@ -41,9 +41,8 @@ public class liquid4 : MonoBehaviour
 		biggerControl4 = other4.biggerControl;
 		if (thisControl1 && biggerControl1 || thisControl3 && biggerControl3 || thisControl2 && biggerControl2 || thisControl4 && biggerControl4)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

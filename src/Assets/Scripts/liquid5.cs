@@ -48,9 +48,8 @@ public class liquid5 : MonoBehaviour
 		biggerControl5 = other5.biggerControl;
 		if (thisControl1 && biggerControl1 || thisControl3 && biggerControl3 || thisControl2 && biggerControl2 || thisControl4 && biggerControl4 || thisControl5 && biggerControl5)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

@@ -28,9 +28,8 @@ public class liquid55 : MonoBehaviour
 		biggerControl7 = other7.biggerControl;
 		if (thisControl7 && biggerControl7)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

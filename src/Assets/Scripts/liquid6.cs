@@ -28,16 +28,14 @@ public class liquid6 : MonoBehaviour
 	public void Update()
 	{
 		thisControl55 = other55.control;
-		bool control = other7.control;
 		thisControl6 = other6.control;
 		biggerControl55 = other55.biggerControl;
 		biggerControl6 = other6.biggerControl;
 		biggerControl7 = other7.biggerControl;
-		if (thisControl55 && biggerControl55 || control && biggerControl7)
+		if (thisControl55 && biggerControl55 || other7.control && biggerControl7)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

@@ -41,9 +41,8 @@ public class liquid8 : MonoBehaviour
 		biggerControl8 = other8.biggerControl;
 		if (thisControl55 && biggerControl55 || thisControl7 && biggerControl7 || thisControl6 && biggerControl6 || thisControl8 && biggerControl8)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

@@ -48,9 +48,8 @@ public class liquid9 : MonoBehaviour
 		biggerControl9 = other9.biggerControl;
 		if (thisControl55 && biggerControl55 || thisControl7 && biggerControl7 || thisControl6 && biggerControl6 || thisControl8 && biggerControl8 || thisControl9 && biggerControl9)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 	}

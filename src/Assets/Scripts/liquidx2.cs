@@ -35,9 +35,8 @@ public class liquidx2 : MonoBehaviour
 		biggerControl7 = other7.biggerControl;
 		if (thisControl55 && biggerControl55 || thisControl7 && biggerControl7 || thisControl6 && biggerControl6)
 		{
-			float num = rigidbody.position.y + Time.deltaTime * 5.5f;
 			Vector3 position = rigidbody.position;
-			position.y = num;
+			position.y += Time.deltaTime * 5.5f;
 			rigidbody.position = position;
 		}
 		if (rigidbody.position.y <= -195 || rigidbody.position.y >= -165)
