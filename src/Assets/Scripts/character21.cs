@@ -35,29 +35,29 @@ public class character21 : UnityEngine.MonoBehaviour
     public virtual  void Update() {
         if (UnityEngine.Input.GetKey("right")) {
             this.frame = this.frame % 20;
-            if ((!this.on_air)) {
+            if (!this.on_air) {
                 var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
                 pos.x = (pos.x + (UnityEngine.Time.deltaTime * this.direction));
                 this.GetComponent<UnityEngine.Rigidbody>().position = pos;
             }
-            if (((this.frame < 5) && (!this.on_air))) {
+            if (this.frame < 5 && !this.on_air) {
                 this.renderer.material.mainTexture = this.walkingRight1;
-                this.frame = (this.frame + 1);
+                this.frame++;
             }
             else {
-                if (((this.frame < 10) && (!this.on_air))) {
+                if (this.frame < 10 && !this.on_air) {
                     this.renderer.material.mainTexture = this.walkingRight2;
-                    this.frame = (this.frame + 1);
+                    this.frame++;
                 }
                 else {
-                    if (((this.frame < 15) && (!this.on_air))) {
+                    if (this.frame < 15 && !this.on_air) {
                         this.renderer.material.mainTexture = this.walkingRight1;
-                        this.frame = (this.frame + 1);
+                        this.frame++;
                     }
                     else {
-                        if (((this.frame < 20) && (!this.on_air))) {
+                        if (this.frame < 20 && !this.on_air) {
                             this.renderer.material.mainTexture = this.walkingRight3;
-                            this.frame = (this.frame + 1);
+                            this.frame++;
                         }
                         else {
                             this.renderer.material.mainTexture = this.walkingRight3;
@@ -71,29 +71,29 @@ public class character21 : UnityEngine.MonoBehaviour
         }
         if (UnityEngine.Input.GetKey("left")) {
             this.frame = this.frame % 20;
-            if ((!this.on_air)) {
+            if (!this.on_air) {
                 var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
                 pos.x = (pos.x - (UnityEngine.Time.deltaTime * this.direction));
                 this.GetComponent<UnityEngine.Rigidbody>().position = pos;
             }
-            if (((this.frame < 5) && (!this.on_air))) {
+            if (this.frame < 5 && !this.on_air) {
                 this.renderer.material.mainTexture = this.walkingLeft1;
-                this.frame = (this.frame + 1);
+                this.frame++;
             }
             else {
-                if (((this.frame < 10) && (!this.on_air))) {
+                if (this.frame < 10 && !this.on_air) {
                     this.renderer.material.mainTexture = this.walkingLeft2;
-                    this.frame = (this.frame + 1);
+                    this.frame++;
                 }
                 else {
-                    if (((this.frame < 15) && (!this.on_air))) {
+                    if (this.frame < 15 && !this.on_air) {
                         this.renderer.material.mainTexture = this.walkingLeft1;
-                        this.frame = (this.frame + 1);
+                        this.frame++;
                     }
                     else {
-                        if (((this.frame < 20) && (!this.on_air))) {
+                        if (this.frame < 20 && !this.on_air) {
                             this.renderer.material.mainTexture = this.walkingLeft3;
-                            this.frame = (this.frame + 1);
+                            this.frame++;
                         }
                         else {
                             this.renderer.material.mainTexture = this.walkingLeft3;
@@ -105,7 +105,7 @@ public class character21 : UnityEngine.MonoBehaviour
                 }
             }
         }
-        if ((UnityEngine.Input.GetKey("up") && (!this.on_air))) {
+        if (UnityEngine.Input.GetKey("up") && !this.on_air) {
             this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0, 270, 0);
             this.on_air = true;
         }

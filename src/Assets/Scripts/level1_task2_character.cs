@@ -29,12 +29,12 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
     }
 
     public virtual  void Update() {
-        if ((!this.over_l1t2 && this.is_working_l1t2)) {
+        if (!this.over_l1t2 && this.is_working_l1t2) {
             {
                 var camPos = UnityEngine.Camera.main.transform.position;
                 camPos.x = (this.GetComponent<UnityEngine.Rigidbody>().position.x - 400);
                 UnityEngine.Camera.main.transform.position = camPos;
-                if ((this.GetComponent<UnityEngine.Rigidbody>().transform.position.y < -500)) {
+                if (this.GetComponent<UnityEngine.Rigidbody>().transform.position.y < -500) {
                     var fallPos = this.GetComponent<UnityEngine.Rigidbody>().transform.position;
                     fallPos.x = this.l_border.transform.position.x;
                     fallPos.y = -137;
@@ -43,36 +43,36 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                 var vect = this.text.transform.position;
                 vect.x = this.transform.position.x + 45;
                 this.text.transform.position = vect;
-                if ((this.GetComponent<UnityEngine.Rigidbody>().position.x < this.r_border.transform.position.x)) {
+                if (this.GetComponent<UnityEngine.Rigidbody>().position.x < this.r_border.transform.position.x) {
                     this.over_l1t2 = true;
                 }
                 if (UnityEngine.Input.GetKey("right")) {
-                    if ((this.GetComponent<UnityEngine.Rigidbody>().position.x >= this.r_border.transform.position.x)) {
+                    if (this.GetComponent<UnityEngine.Rigidbody>().position.x >= this.r_border.transform.position.x) {
                         this.right_direction = true;
                         this.frame = this.frame % 20;
-                        if ((!this.on_air)) {
+                        if (!this.on_air) {
                             var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
                             pos.x = (pos.x + (UnityEngine.Time.deltaTime * this.direction));
                             this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                         }
-                        if (((this.frame < 5) && (!this.on_air))) {
+                        if (this.frame < 5 && !this.on_air) {
                             this.renderer.material.mainTexture = this.walkingRight1;
-                            this.frame = (this.frame + 1);
+                            this.frame++;
                         }
                         else {
-                            if (((this.frame < 10) && (!this.on_air))) {
+                            if (this.frame < 10 && !this.on_air) {
                                 this.renderer.material.mainTexture = this.walkingRight2;
-                                this.frame = (this.frame + 1);
+                                this.frame++;
                             }
                             else {
-                                if (((this.frame < 15) && (!this.on_air))) {
+                                if (this.frame < 15 && !this.on_air) {
                                     this.renderer.material.mainTexture = this.walkingRight1;
-                                    this.frame = (this.frame + 1);
+                                    this.frame++;
                                 }
                                 else {
-                                    if (((this.frame < 20) && (!this.on_air))) {
+                                    if (this.frame < 20 && !this.on_air) {
                                         this.renderer.material.mainTexture = this.walkingRight3;
-                                        this.frame = (this.frame + 1);
+                                        this.frame++;
                                     }
                                     else {
                                         this.renderer.material.mainTexture = this.walkingRight3;
@@ -86,32 +86,32 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                     }
                 }
                 if (UnityEngine.Input.GetKey("left")) {
-                    if ((this.GetComponent<UnityEngine.Rigidbody>().position.x < this.l_border.transform.position.x)) {
+                    if (this.GetComponent<UnityEngine.Rigidbody>().position.x < this.l_border.transform.position.x) {
                         this.right_direction = false;
                         this.frame = this.frame % 20;
-                        if ((!this.on_air)) {
+                        if (!this.on_air) {
                             var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
                             pos.x = (pos.x - (UnityEngine.Time.deltaTime * this.direction));
                             this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                         }
-                        if (((this.frame < 5) && (!this.on_air))) {
+                        if (this.frame < 5 && !this.on_air) {
                             this.renderer.material.mainTexture = this.walkingLeft1;
-                            this.frame = (this.frame + 1);
+                            this.frame++;
                         }
                         else {
-                            if (((this.frame < 10) && (!this.on_air))) {
+                            if (this.frame < 10 && !this.on_air) {
                                 this.renderer.material.mainTexture = this.walkingLeft2;
-                                this.frame = (this.frame + 1);
+                                this.frame++;
                             }
                             else {
-                                if (((this.frame < 15) && (!this.on_air))) {
+                                if (this.frame < 15 && !this.on_air) {
                                     this.renderer.material.mainTexture = this.walkingLeft1;
-                                    this.frame = (this.frame + 1);
+                                    this.frame++;
                                 }
                                 else {
-                                    if (((this.frame < 20) && (!this.on_air))) {
+                                    if (this.frame < 20 && !this.on_air) {
                                         this.renderer.material.mainTexture = this.walkingLeft3;
-                                        this.frame = (this.frame + 1);
+                                        this.frame++;
                                     }
                                     else {
                                         this.renderer.material.mainTexture = this.walkingLeft3;
@@ -124,7 +124,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                         }
                     }
                 }
-                if ((UnityEngine.Input.GetKey("up") && (!this.on_air))) {
+                if (UnityEngine.Input.GetKey("up") && !this.on_air) {
                     this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3(0, 270, 0);
                     this.on_air = true;
                 }
@@ -139,7 +139,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
     }
 
     public virtual  void OnCollisionEnter(UnityEngine.Collision collision) {
-        if ((this.on_air && (collision.contacts[0].point.y < (this.transform.position.y - 125)))) {
+        if (this.on_air && (collision.contacts[0].point.y < (this.transform.position.y - 125))) {
             this.on_air = false;
         }
     }
