@@ -95,9 +95,8 @@ public class character_level2_task2 : MonoBehaviour
 							else
 							{
 								this.renderer.material.mainTexture = this.walkingRight3;
-								float airX = this.rigidbody.position.x + UnityEngine.Time.deltaTime * this.direction * 0.5f;
 								Vector3 airPosition = this.rigidbody.position;
-								airPosition.x = airX;
+								airPosition.x += UnityEngine.Time.deltaTime * this.direction * 0.5f;
 								this.rigidbody.position = airPosition;
 							}
 						}
@@ -143,9 +142,8 @@ public class character_level2_task2 : MonoBehaviour
 								else
 								{
 									this.renderer.material.mainTexture = this.walkingLeft3;
-									float airX = this.rigidbody.position.x - UnityEngine.Time.deltaTime * this.direction * 0.5f;
 									Vector3 airPosition = this.rigidbody.position;
-									airPosition.x = airX;
+									airPosition.x -= UnityEngine.Time.deltaTime * this.direction * 0.5f;
 									this.rigidbody.position = airPosition;
 								}
 							}

@@ -42,9 +42,8 @@ public class character_mid2 : MonoBehaviour {
 	      frame = frame % 20;
 	       if (on_air == false)
 	       {
-		   float a = rigidbody.position.x + Time.deltaTime * direction;
 			Vector3 position = rigidbody.position;
-    		position.x = a;
+    		position.x += Time.deltaTime * direction;
     		rigidbody.position = position;
     		}
 			if (frame < 5 && on_air == false){
@@ -65,9 +64,8 @@ public class character_mid2 : MonoBehaviour {
 				}
 		   else{
 				renderer.material.mainTexture = walkingRight3;
-				float a = rigidbody.position.x + Time.deltaTime * direction*0.5f;
 				Vector3 position = rigidbody.position;
-    		    position.x = a;
+    		    position.x += Time.deltaTime * direction*0.5f;
     		    rigidbody.position = position;
 				}
 		 }
@@ -79,9 +77,8 @@ public class character_mid2 : MonoBehaviour {
 		  frame = frame % 20;
 			if (on_air == false)
 	       {
-		   float a = rigidbody.position.x - Time.deltaTime * direction;
 			Vector3 position = rigidbody.position;
-    		position.x = a;
+    		position.x -= Time.deltaTime * direction;
     		rigidbody.position = position;
     		}
 			if (frame < 5 && on_air == false){
@@ -102,9 +99,8 @@ public class character_mid2 : MonoBehaviour {
 				}
 		   else{
 				renderer.material.mainTexture = walkingLeft3;
-				float a = rigidbody.position.x - Time.deltaTime * direction*0.5f;
 				Vector3 position = rigidbody.position;
-    		    position.x = a;
+    		    position.x -= Time.deltaTime * direction*0.5f;
     		    rigidbody.position = position;
 				}
 		 }

@@ -15,15 +15,13 @@ public class elmasx : MonoBehaviour {
 	 frame++;
 	 frame = frame % 200;
 	 if (frame > 99){
-	    float a = rigidbody.position.x + Time.deltaTime * direction;
 		Vector3 position = rigidbody.position;
-		position.x = a;
+		position.x += Time.deltaTime * direction;
 		rigidbody.position = position;
 	 }
 	 else{
-		float a = rigidbody.position.x - Time.deltaTime * direction;
 		Vector3 position = rigidbody.position;
-		position.x = a;
+		position.x -= Time.deltaTime * direction;
 		rigidbody.position = position;
 		 }
 		 Debug.Log(other.number);

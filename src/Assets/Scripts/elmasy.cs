@@ -15,15 +15,13 @@ public class elmasy : MonoBehaviour {
 	 frame++;
 	 frame = frame % 120;
 	 if (frame > 59){
-	    float a = rigidbody.position.y + Time.deltaTime * direction;
 		Vector3 position = rigidbody.position;
-		position.y = a;
+		position.y += Time.deltaTime * direction;
 		rigidbody.position = position;
 	 }
 	 else{
-		float a = rigidbody.position.y - Time.deltaTime * direction;
 		Vector3 position = rigidbody.position;
-		position.y = a;
+		position.y -= Time.deltaTime * direction;
 		rigidbody.position = position;
 		 }
 		 Debug.Log(other.number);

@@ -16,9 +16,8 @@ public class inek : MonoBehaviour {
 	          frame = frame % 10;
 	          x = x % 2000;
 	          if ( x < 1000){
-	 	         float a = rigidbody.position.x + Time.deltaTime * direction;
 			     Vector3 position = rigidbody.position;
-    		     position.x = a;
+    		     position.x += Time.deltaTime * direction;
     		     rigidbody.position = position;
     		     x++;
     		      if (frame < 5){
@@ -31,9 +30,8 @@ public class inek : MonoBehaviour {
 			 }
 	 }
 	 else{
-	 		 float a = rigidbody.position.x - Time.deltaTime * direction;
 			 Vector3 position = rigidbody.position;
-    		 position.x = a;
+    		 position.x -= Time.deltaTime * direction;
     		 rigidbody.position = position;
     		 x++;
     		 if (frame < 5){

@@ -16,9 +16,8 @@ public class ineklong : MonoBehaviour {
 	          frame = frame % 12;
 	          path = path % 600;
 	          if ( path < 300){
-	 	         float a = rigidbody.position.x + Time.deltaTime * direction;
 			     Vector3 position = rigidbody.position;
-    		     position.x = a;
+    		     position.x += Time.deltaTime * direction;
     		     rigidbody.position = position;
     		     path++;
     		      if (frame < 6){
@@ -31,9 +30,8 @@ public class ineklong : MonoBehaviour {
 			 }
 	 }
 	 else{
-	 		 float a = rigidbody.position.x - Time.deltaTime * direction;
 			 Vector3 position = rigidbody.position;
-    		 position.x = a;
+    		 position.x -= Time.deltaTime * direction;
     		 rigidbody.position = position;
     		 path++;
     		 if (frame < 6){

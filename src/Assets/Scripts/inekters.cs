@@ -16,9 +16,8 @@ public class inekters : MonoBehaviour {
 	          frame = frame % 20;
 	          x = x % 600;
 	          if ( x < 300){
-	 	         float a = rigidbody.position.x - Time.deltaTime * direction;
 			     Vector3 position = rigidbody.position;
-    		     position.x = a;
+    		     position.x -= Time.deltaTime * direction;
     		     rigidbody.position = position;
     		     x++;
     		      if (frame < 10){
@@ -31,9 +30,8 @@ public class inekters : MonoBehaviour {
 			 }
 	 }
 	 else{
-	 		 float a = rigidbody.position.x + Time.deltaTime * direction;
 			 Vector3 position = rigidbody.position;
-    		 position.x = a;
+    		 position.x += Time.deltaTime * direction;
     		 rigidbody.position = position;
     		 x++;
     		 if (frame < 10){
