@@ -13,7 +13,7 @@ public class yatay : UnityEngine.MonoBehaviour
     }
 
     public virtual  void Update() {
-        if (this.count == (this.range * 2)) {
+        if (this.count == this.range * 2) {
             this.count = 0;
         }
         if (this.count < this.range) {
