@@ -49,9 +49,8 @@ public class character_level2_task2 : MonoBehaviour
 		{
 			if (this.is_working_mid3)
 			{
-				float cameraX = this.rigidbody.position.x - 400;
 				Vector3 cameraPosition = UnityEngine.Camera.main.transform.position;
-				cameraPosition.x = cameraX;
+				cameraPosition.x = this.rigidbody.position.x - 400;
 				UnityEngine.Camera.main.transform.position = cameraPosition;
 				if (!(this.rigidbody.position.x >= this.door_close.transform.position.x))
 				{
@@ -67,9 +66,8 @@ public class character_level2_task2 : MonoBehaviour
 						{
 							if (!this.on_air)
 							{
-								float walkX = this.rigidbody.position.x + UnityEngine.Time.deltaTime * this.direction;
 								Vector3 walkPosition = this.rigidbody.position;
-								walkPosition.x = walkX;
+								walkPosition.x += UnityEngine.Time.deltaTime * this.direction;
 								this.rigidbody.position = walkPosition;
 							}
 							if (this.frame < 5 && !this.on_air)
@@ -114,9 +112,8 @@ public class character_level2_task2 : MonoBehaviour
 							{
 								if (!this.on_air)
 								{
-									float walkX = this.rigidbody.position.x - UnityEngine.Time.deltaTime * this.direction;
 									Vector3 walkPosition = this.rigidbody.position;
-									walkPosition.x = walkX;
+									walkPosition.x -= UnityEngine.Time.deltaTime * this.direction;
 									this.rigidbody.position = walkPosition;
 								}
 								if (this.frame < 5 && !this.on_air)

@@ -34,9 +34,8 @@ public class selami_4 : MonoBehaviour
 				this.rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 				this.first = false;
 			}
-			float walkX = this.rigidbody.position.x + UnityEngine.Time.deltaTime * 25;
 			Vector3 walkPosition = this.rigidbody.position;
-			walkPosition.x = walkX;
+			walkPosition.x += UnityEngine.Time.deltaTime * 25;
 			this.rigidbody.position = walkPosition;
 			object elapsed = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityEngine.Time.time, this.startTime);
 			this.restSeconds = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.countDownSeconds, elapsed));
