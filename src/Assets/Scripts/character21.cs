@@ -37,7 +37,7 @@ public class character21 : UnityEngine.MonoBehaviour
             this.frame = this.frame % 20;
             if (!this.on_air) {
                 var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                pos.x = (pos.x + (UnityEngine.Time.deltaTime * this.direction));
+                pos.x += UnityEngine.Time.deltaTime * this.direction;
                 this.GetComponent<UnityEngine.Rigidbody>().position = pos;
             }
             if (this.frame < 5 && !this.on_air) {
@@ -62,7 +62,7 @@ public class character21 : UnityEngine.MonoBehaviour
                         else {
                             this.renderer.material.mainTexture = this.walkingRight3;
                             var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                            pos.x = (pos.x + ((UnityEngine.Time.deltaTime * this.direction) * 0.5f));
+                            pos.x += UnityEngine.Time.deltaTime * this.direction * 0.5f;
                             this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                         }
                     }
@@ -73,7 +73,7 @@ public class character21 : UnityEngine.MonoBehaviour
             this.frame = this.frame % 20;
             if (!this.on_air) {
                 var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                pos.x = (pos.x - (UnityEngine.Time.deltaTime * this.direction));
+                pos.x -= UnityEngine.Time.deltaTime * this.direction;
                 this.GetComponent<UnityEngine.Rigidbody>().position = pos;
             }
             if (this.frame < 5 && !this.on_air) {
@@ -98,7 +98,7 @@ public class character21 : UnityEngine.MonoBehaviour
                         else {
                             this.renderer.material.mainTexture = this.walkingLeft3;
                             var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                            pos.x = (pos.x - ((UnityEngine.Time.deltaTime * this.direction) * 0.5f));
+                            pos.x -= UnityEngine.Time.deltaTime * this.direction * 0.5f;
                             this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                         }
                     }

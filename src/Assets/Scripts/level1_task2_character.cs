@@ -32,7 +32,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
         if (!this.over_l1t2 && this.is_working_l1t2) {
             {
                 var camPos = UnityEngine.Camera.main.transform.position;
-                camPos.x = (this.GetComponent<UnityEngine.Rigidbody>().position.x - 400);
+                camPos.x = this.GetComponent<UnityEngine.Rigidbody>().position.x - 400;
                 UnityEngine.Camera.main.transform.position = camPos;
                 if (this.GetComponent<UnityEngine.Rigidbody>().transform.position.y < -500) {
                     var fallPos = this.GetComponent<UnityEngine.Rigidbody>().transform.position;
@@ -52,7 +52,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                         this.frame = this.frame % 20;
                         if (!this.on_air) {
                             var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                            pos.x = (pos.x + (UnityEngine.Time.deltaTime * this.direction));
+                            pos.x += UnityEngine.Time.deltaTime * this.direction;
                             this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                         }
                         if (this.frame < 5 && !this.on_air) {
@@ -77,7 +77,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                                     else {
                                         this.renderer.material.mainTexture = this.walkingRight3;
                                         var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                                        pos.x = (pos.x + ((UnityEngine.Time.deltaTime * this.direction) * 0.5f));
+                                        pos.x += UnityEngine.Time.deltaTime * this.direction * 0.5f;
                                         this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                                     }
                                 }
@@ -91,7 +91,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                         this.frame = this.frame % 20;
                         if (!this.on_air) {
                             var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                            pos.x = (pos.x - (UnityEngine.Time.deltaTime * this.direction));
+                            pos.x -= UnityEngine.Time.deltaTime * this.direction;
                             this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                         }
                         if (this.frame < 5 && !this.on_air) {
@@ -116,7 +116,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
                                     else {
                                         this.renderer.material.mainTexture = this.walkingLeft3;
                                         var pos = this.GetComponent<UnityEngine.Rigidbody>().position;
-                                        pos.x = (pos.x - ((UnityEngine.Time.deltaTime * this.direction) * 0.5f));
+                                        pos.x -= UnityEngine.Time.deltaTime * this.direction * 0.5f;
                                         this.GetComponent<UnityEngine.Rigidbody>().position = pos;
                                     }
                                 }
@@ -139,7 +139,7 @@ public class level1_task2_character : UnityEngine.MonoBehaviour
     }
 
     public virtual  void OnCollisionEnter(UnityEngine.Collision collision) {
-        if (this.on_air && (collision.contacts[0].point.y < (this.transform.position.y - 125))) {
+        if (this.on_air && collision.contacts[0].point.y < this.transform.position.y - 125) {
             this.on_air = false;
         }
     }

@@ -30,14 +30,14 @@ public class objects : UnityEngine.MonoBehaviour
                     }
                     if (this.count < 70) {
                         var pos = this.transform.position;
-                        pos.y = (pos.y - this.deltaY);
+                        pos.y -= this.deltaY;
                         this.transform.position = pos;
                         this.count++;
                     }
                     else {
                         if (this.count >= 70 && this.count < 140) {
                             var pos = this.transform.position;
-                            pos.y = (pos.y + this.deltaY);
+                            pos.y += this.deltaY;
                             this.transform.position = pos;
                             this.count++;
                         }
@@ -49,7 +49,7 @@ public class objects : UnityEngine.MonoBehaviour
                     {
                         if (this.count < 800) {
                             var pos = this.transform.position;
-                            pos.y = (pos.y - (3 * this.deltaY));
+                            pos.y -= 3 * this.deltaY;
                             this.transform.position = pos;
                             this.count++;
                         }
@@ -63,14 +63,14 @@ public class objects : UnityEngine.MonoBehaviour
                             }
                             if (this.count < 70) {
                                 var pos = this.transform.position;
-                                pos.y = (pos.y - this.deltaY);
+                                pos.y -= this.deltaY;
                                 this.transform.position = pos;
                                 this.count++;
                             }
                             else {
                                 if (this.count >= 70 && this.count < 140) {
                                     var pos = this.transform.position;
-                                    pos.y = (pos.y + this.deltaY);
+                                    pos.y += this.deltaY;
                                     this.transform.position = pos;
                                     this.count++;
                                 }
@@ -81,7 +81,7 @@ public class objects : UnityEngine.MonoBehaviour
                         if (this.object_type == 3 && !this.flag2) {
                             if (this.count < 150) {
                                 var pos = this.transform.position;
-                                pos.y = (pos.y - (5 * this.deltaY));
+                                pos.y -= 5 * this.deltaY;
                                 this.transform.position = pos;
                                 this.count++;
                             }
@@ -92,7 +92,7 @@ public class objects : UnityEngine.MonoBehaviour
                         else {
                             if (this.flag2 && this.transform.position.y < this.first_position_y) {
                                 var pos = this.transform.position;
-                                pos.y = (pos.y + (5 * this.deltaY));
+                                pos.y += 5 * this.deltaY;
                                 this.transform.position = pos;
                                 this.count++;
                             }
@@ -116,13 +116,13 @@ public class objects : UnityEngine.MonoBehaviour
             if (this.cube.transform.position.x > -11050) {
                 var pos = this.transform.position;
                 pos.x = this.cube.transform.position.x;
-                pos.y = (this.cube.transform.position.y + this.deltaOfObject);
+                pos.y = this.cube.transform.position.y + this.deltaOfObject;
                 pos.z = 250;
                 this.transform.position = pos;
                 this.first_position_y = this.transform.position.y;
                 if (this.object_type != 1) {
                     var cubePos = this.cube.transform.position;
-                    cubePos.x = (cubePos.x - 250);
+                    cubePos.x -= 250;
                     this.cube.transform.position = cubePos;
                 }
                 this.on_water = true;

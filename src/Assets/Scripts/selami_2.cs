@@ -30,7 +30,7 @@ public class selami_2 : UnityEngine.MonoBehaviour
                 this.first = false;
             }
             var movePos = this.GetComponent<UnityEngine.Rigidbody>().position;
-            movePos.x = (movePos.x + (UnityEngine.Time.deltaTime * -25));
+            movePos.x += UnityEngine.Time.deltaTime * -25;
             this.GetComponent<UnityEngine.Rigidbody>().position = movePos;
             this.restSeconds = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.countDownSeconds, RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityEngine.Time.time, this.startTime)));
             this.roundedRestSeconds = UnityEngine.Mathf.CeilToInt(this.restSeconds);

@@ -18,14 +18,14 @@ public class yatay : UnityEngine.MonoBehaviour
         }
         if (this.count < this.range) {
             var pos = this.transform.position;
-            pos.x = (pos.x - this.deltaX);
+            pos.x -= this.deltaX;
             this.transform.position = pos;
             this.count++;
         }
         else {
             if (this.count >= this.range && this.count < this.range * 2) {
                 var pos = this.transform.position;
-                pos.x = (pos.x + this.deltaX);
+                pos.x += this.deltaX;
                 this.transform.position = pos;
                 this.count++;
             }
