@@ -11,11 +11,11 @@ public class c : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(this.rigidbody.position.z <= 0))
+		if (this.rigidbody.position.z > 0)
 		{
 			if (!this.stop)
 			{
-				if (!(this.rigidbody.position.x >= this.door_close.transform.position.x))
+				if (this.rigidbody.position.x < this.door_close.transform.position.x)
 				{
 					this.big_gravity = true;
 					this.transform.Rotate(0, 0, UnityEngine.Time.deltaTime * 45);

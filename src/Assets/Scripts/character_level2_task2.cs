@@ -52,7 +52,7 @@ public class character_level2_task2 : MonoBehaviour
 				Vector3 cameraPosition = UnityEngine.Camera.main.transform.position;
 				cameraPosition.x = this.rigidbody.position.x - 400;
 				UnityEngine.Camera.main.transform.position = cameraPosition;
-				if (!(this.rigidbody.position.x >= this.door_close.transform.position.x))
+				if (this.rigidbody.position.x < this.door_close.transform.position.x)
 				{
 					this.big_gravity = true;
 				}
@@ -104,7 +104,7 @@ public class character_level2_task2 : MonoBehaviour
 				{
 					if (this.arrow_count == 0)
 					{
-						if (!(this.rigidbody.position.x >= this.mid3_limit.transform.position.x))
+						if (this.rigidbody.position.x < this.mid3_limit.transform.position.x)
 						{
 							this.right_direction = false;
 							this.frame %= 20;
@@ -209,7 +209,7 @@ public class character_level2_task2 : MonoBehaviour
 							{
 								if (!this.lamp_shot2)
 								{
-									if (!(this.rigidbody.position.x >= this.left_oil_bound.transform.position.x))
+									if (this.rigidbody.position.x < this.left_oil_bound.transform.position.x)
 									{
 										this.rigidbody.velocity = new Vector3(200, 0, 0);
 									}
@@ -217,7 +217,7 @@ public class character_level2_task2 : MonoBehaviour
 							}
 							if (this.lamp_shot2)
 							{
-								if (!(this.rigidbody.position.x >= this.left_oil_bound.transform.position.x))
+								if (this.rigidbody.position.x < this.left_oil_bound.transform.position.x)
 								{
 									this.rigidbody.velocity = new Vector3(200, 0, 0);
 								}
@@ -257,7 +257,7 @@ public class character_level2_task2 : MonoBehaviour
 						{
 							if (!this.lamp_shot2)
 							{
-								if (!(this.rigidbody.position.x <= this.right_oil_bound.transform.position.x))
+								if (this.rigidbody.position.x > this.right_oil_bound.transform.position.x)
 								{
 									this.rigidbody.velocity = new Vector3(-200, 0, 0);
 								}
@@ -265,7 +265,7 @@ public class character_level2_task2 : MonoBehaviour
 						}
 						if (this.lamp_shot2)
 						{
-							if (!(this.rigidbody.position.x <= this.right_oil_bound2.transform.position.x))
+							if (this.rigidbody.position.x > this.right_oil_bound2.transform.position.x)
 							{
 								this.rigidbody.velocity = new Vector3(-200, 0, 0);
 							}

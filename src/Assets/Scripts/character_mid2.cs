@@ -30,7 +30,7 @@ public class character_mid2 : MonoBehaviour {
 	    if ( (over_mid2 == false) && (is_working_mid2 == true) )
 	    {
 	      xposition = rigidbody.position.x;
-	      if (!(Camera.main.transform.position.x  <= rightbound.transform.position.x))
+	      if (Camera.main.transform.position.x > rightbound.transform.position.x)
 	      {
 	      Vector3 position = Camera.main.transform.position;
     	  position.x = rigidbody.position.x - 400;
@@ -71,7 +71,7 @@ public class character_mid2 : MonoBehaviour {
 		 }
 		 
 		 if ( Input.GetKey("left") ){
-		 if (!(rigidbody.position.x >= bound.transform.position.x - 10))
+		 if (rigidbody.position.x < bound.transform.position.x - 10)
 		 {
 		  right_direction = false;  
 		  frame = frame % 20;
@@ -118,14 +118,14 @@ public class character_mid2 : MonoBehaviour {
 		 if ( Input.GetKeyUp("left")){
 			renderer.material.mainTexture = walkingLeft1;
 			}
-		  if (!(rigidbody.position.y >= path.transform.position.y - 100))
+		  if (rigidbody.position.y < path.transform.position.y - 100)
 	      {
 	      over_mid2 = true;
 	      }
 	 	}
 	}
 	void OnCollisionEnter (Collision collision){
-		if (!(rigidbody.position.y >= -80))
+		if (rigidbody.position.y < -80)
 			on_air = false;
   	}
 	void OnGUI (){

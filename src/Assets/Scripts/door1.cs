@@ -19,7 +19,7 @@ public class door1 : MonoBehaviour {
 		
 	if ( flag == false)
 	{
-	if (!( character.position.x >= door_open.transform.position.x ))
+	if (character.position.x < door_open.transform.position.x)
 	{
 		counter++;
 	     if ( counter == 25)
@@ -40,7 +40,7 @@ public class door1 : MonoBehaviour {
 	}
 	if ( flag == true)
 	{
-	if (!( character.position.x >= door_close.transform.position.x))
+	if (character.position.x < door_close.transform.position.x)
 	{
 	 counter2++;
 	     if ( counter2 == 25)

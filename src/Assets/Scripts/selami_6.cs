@@ -53,9 +53,9 @@ public class selami_6 : MonoBehaviour
 				this.renderer.material.mainTexture = this.walkingRight2;
 				this.frame++;
 			}
-			if (!(this.rigidbody.position.x >= -27887))
+			if (this.rigidbody.position.x < -27887)
 			{
-				if (!(this.rigidbody.position.y >= -90))
+				if (this.rigidbody.position.y < -90)
 				{
 					if (!this.in_cage)
 					{

@@ -121,11 +121,11 @@ public class top : MonoBehaviour
 				{
 					this.rigidbody.velocity = new Vector3(500, 0, 0);
 				}
-				if (!(this.rigidbody.position.x >= -27870))
+				if (this.rigidbody.position.x < -27870)
 				{
-					if (!(this.rigidbody.position.y <= -300))
+					if (this.rigidbody.position.y > -300)
 					{
-						if (!(this.rigidbody.position.y >= -130))
+						if (this.rigidbody.position.y < -130)
 						{
 							this.life++;
 							if (this.life == 1)
