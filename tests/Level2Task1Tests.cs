@@ -46,6 +46,10 @@ public class Level2Task1Tests : SceneTest
 		float[] walked = { -27700 - 0.5f, -27700 - 0.5f, -27700 + 0.5f, -27700 + 0.5f, -27700 + 0.5f };
 		Assert.Equal(walked, cows.Skip(1).Select(cow => cow.transform.position.x));
 		Assert.All(cows, cow => Assert.Equal("walkingRight1", Shown(cow).name));
+		// launched once: the rest of that second leaves the cow where it flew
+		cows[0].transform.position = new Vector3(-27600, 160, 340);
+		Scene.Step(1);
+		Assert.Equal(new Vector3(-27600, 160, 340), cows[0].transform.position);
 		Scene.Step(5);
 		Assert.All(cows, cow => Assert.Equal("walkingRight2", Shown(cow).name));
 

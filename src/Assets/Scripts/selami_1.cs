@@ -8,6 +8,7 @@ public class selami_1 : UnityEngine.MonoBehaviour
     private int roundedRestSeconds;
     private int displaySeconds;
     private int displayMinutes;
+    private bool launched;
     public  UnityEngine.Texture2D walkingRight1;
     public  UnityEngine.Texture2D walkingRight2;
     public  int frame;
@@ -53,7 +54,8 @@ public class selami_1 : UnityEngine.MonoBehaviour
                     this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3((float)this.vel_x, (float)this.vel_y, 0);
                 }
             }
-            if (this.displaySeconds == 0 && this.displayMinutes == 0) {
+            if (this.displaySeconds == 0 && this.displayMinutes == 0 && !this.launched) {
+                this.launched = true;
                 UnityEngine.Debug.Log("aha 10 saniye geçti.");
                 this.rigidbody.constraints = UnityEngine.RigidbodyConstraints.None;
                 this.rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionZ | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY;

@@ -8,6 +8,7 @@ public class selami_3 : UnityEngine.MonoBehaviour
     private int roundedRestSeconds;
     private int displaySeconds;
     private int displayMinutes;
+    private bool launched;
     public  UnityEngine.Texture2D walkingRight1;
     public  UnityEngine.Texture2D walkingRight2;
     public  int frame;
@@ -56,7 +57,8 @@ public class selami_3 : UnityEngine.MonoBehaviour
                     this.GetComponent<UnityEngine.Rigidbody>().velocity = new UnityEngine.Vector3((float)this.vel_x, (float)this.vel_y, 0);
                 }
             }
-            if (this.displaySeconds == -20 && this.displayMinutes == 0) {
+            if (this.displaySeconds == -20 && this.displayMinutes == 0 && !this.launched) {
+                this.launched = true;
                 UnityEngine.Debug.Log("aha 10 saniye geçti.");
                 this.rigidbody.constraints = UnityEngine.RigidbodyConstraints.None;
                 this.rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionZ | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY;

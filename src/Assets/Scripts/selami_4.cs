@@ -9,6 +9,7 @@ public class selami_4 : MonoBehaviour
 	int roundedRestSeconds;
 	int displaySeconds;
 	int displayMinutes;
+	bool launched;
 	public UnityEngine.Texture2D walkingRight1;
 	public UnityEngine.Texture2D walkingRight2;
 	public int frame;
@@ -71,8 +72,9 @@ public class selami_4 : MonoBehaviour
 			}
 			if (this.displaySeconds == -5)
 			{
-				if (this.displayMinutes == 0)
+				if (this.displayMinutes == 0 && !this.launched)
 				{
+					this.launched = true;
 					UnityEngine.Debug.Log("aha 10 saniye geçti.");
 					this.rigidbody.constraints = RigidbodyConstraints.None;
 					this.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
