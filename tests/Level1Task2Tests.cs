@@ -174,7 +174,9 @@ public class Level1Task2Tests : SceneTest
 	public void FloatingObjectStoodOnFiveTimesSinksThenComesBackUp()
 	{
 		objects floating = Floating(Body("cube", -10000, 0), 2, 30);
+		floating.deltaY = 0.25f;
 		floating.gameObject.SendMessage("OnMouseUp");
+		Scene.Step(30);
 
 		for (int i = 0; i < 4; i++) {
 			floating.gameObject.SendMessage("OnCollisionStay", new Collision());
@@ -184,13 +186,15 @@ public class Level1Task2Tests : SceneTest
 		Assert.Equal(3, floating.object_type);
 
 		Scene.Step(150);
-		Assert.Equal(30 - 150, floating.transform.position.y, 3);
-		Scene.Step(151);
-		Assert.Equal(30, floating.transform.position.y, 3);
+		Assert.Equal(22.5f - 150 * 1.25f, floating.transform.position.y);
+		Scene.Step(157);
+		Assert.Equal(30, floating.transform.position.y);
 		Scene.Step(1);
 		Assert.Equal(2, floating.object_type);
+		floating.gameObject.SendMessage("OnCollisionStay", new Collision());
+		Assert.Equal(2, floating.object_type);
 		Scene.Step(70);
-		Assert.Equal(16, floating.transform.position.y, 3);
+		Assert.Equal(30 - 70 * 0.25f, floating.transform.position.y);
 	}
 
 	[Fact]

@@ -101,6 +101,7 @@ public class objects : UnityEngine.MonoBehaviour
                                     this.object_type = 2;
                                     this.on_water = true;
                                     this.count = 0;
+                                    this.on_object_count = 0;
                                     this.flag2 = false;
                                 }
                             }
@@ -136,6 +137,7 @@ public class objects : UnityEngine.MonoBehaviour
             this.on_object_count++;
             if (this.on_object_count >= 5) {
                 this.object_type = 3;
+                this.count = 0;
             }
         }
     }
