@@ -111,9 +111,9 @@ public class MenuTests : SceneTest
 
 		select.gameObject.SendMessage("OnMouseUp");
 		Assert.Equal(0, select.window.position.z);
-		Assert.Equal(-150, select.obj1.position.z);
-		Assert.Equal(1, select.obj2.position.z);
+		Assert.Equal(-151, select.obj1.position.z);
+		Assert.Equal(0, select.obj2.position.z);
 		Assert.Equal(401, select.obj3.position.z);
-		Assert.Equal(1, select.obj13.position.z);
+		Assert.Equal(0, select.obj13.position.z);
 	}
 }

@@ -104,43 +104,43 @@ public class button1 : MonoBehaviour
 			window.Translate(0, 0, -400);
 			
 			if (obj1.position.y <= -26) {} else {
-				obj1.Translate(0, 0, -400);
+				obj1.Translate(0, 0, -401);
 			}
 			if (obj2.position.y <= -26) {} else {
-				obj2.Translate(0, 0, -400);
+				obj2.Translate(0, 0, -401);
 			}
 			if (obj3.position.y <= -26) {} else {
-				obj3.Translate(0, 0, -400);
+				obj3.Translate(0, 0, -401);
 			}
 			if (obj4.position.y <= -26) {} else {
-				obj4.Translate(0, 0, -400);
+				obj4.Translate(0, 0, -401);
 			}
 			if (obj5.position.y <= -26) {} else {
-				obj5.Translate(0, 0, -400);
+				obj5.Translate(0, 0, -401);
 			}
 			if (obj6.position.y <= -26) {} else {
-				obj6.Translate(0, 0, -400);
+				obj6.Translate(0, 0, -401);
 			}
 			if (obj7.position.y <= -26) {} else {
-				obj7.Translate(0, 0, -400);
+				obj7.Translate(0, 0, -401);
 			}
 			if (obj8.position.y <= -26) {} else {
-				obj8.Translate(0, 0, -400);
+				obj8.Translate(0, 0, -401);
 			}
 			if (obj9.position.y <= -26) {} else {
-				obj9.Translate(0, 0, -400);
+				obj9.Translate(0, 0, -401);
 			}
 			if (obj10.position.y <= -26) {} else {
-				obj10.Translate(0, 0, -400);
+				obj10.Translate(0, 0, -401);
 			}
 			if (obj11.position.y <= -26) {} else {
-				obj11.Translate(0, 0, -400);
+				obj11.Translate(0, 0, -401);
 			}
 			if (obj12.position.y <= -26) {} else {
-				obj12.Translate(0, 0, -400);
+				obj12.Translate(0, 0, -401);
 			}
 			if (obj13.position.y <= -26) {} else {
-				obj13.Translate(0, 0, -400);
+				obj13.Translate(0, 0, -401);
 			}
 			flag = false;
 		}
